@@ -34,7 +34,7 @@ namespace DataClass
                 {
                     // Numbers are written with ToString in the current culture. A locale with a
                     // comma decimal separator would break the SQL.
-                    strSql = "update ScaleInfo set IsSystem=" + info.IsSystem.ToString() + ",ScaleName='" + SqlText(info.ScaleName) + "',ScaleUnit='" + SqlText(info.ScaleUnit) +
+                    strSql = "update ScaleInfo set IsSystem=" + info.IsSystem.ToString() + ",ScaleName='" + SqlText(info.ScaleName) + "',ScaleUnit='" + SqlText(info.ScaleUnit.ToString()) +
                                 "',ScalePoint=" + info.ScalePoint.ToString() + ",IsOver=" + info.IsOver.ToString() +
                                 ",RefractiveIndexL=" + info.RefractiveIndexL.ToString() + ",RefractiveIndexR=" + info.RefractiveIndexR.ToString() +
                                 ",ScaleL=" + info.ScaleL.ToString() + ",ScaleR=" + info.ScaleR.ToString() +
@@ -58,7 +58,7 @@ namespace DataClass
                     }
 
                     strSql = "Insert Into ScaleInfo (IsSystem,ScaleName,ScaleUnit,ScalePoint,IsOver,RefractiveIndexL,RefractiveIndexR,ScaleL,ScaleR,IsTC,Display,sort,ver) values (" + info.IsSystem.ToString() +
-                        ",'" + SqlText(info.ScaleName) + "','" + SqlText(info.ScaleUnit) + "'," + info.ScalePoint.ToString() + "," + info.IsOver.ToString() +
+                        ",'" + SqlText(info.ScaleName) + "','" + SqlText(info.ScaleUnit.ToString()) + "'," + info.ScalePoint.ToString() + "," + info.IsOver.ToString() +
                         "," + info.RefractiveIndexL.ToString() + "," + info.RefractiveIndexR.ToString() +
                         "," + info.ScaleL.ToString() + "," + info.ScaleR.ToString() +
                         "," + info.IsTC.ToString() + "," + info.Display.ToString() +

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using DataTransfer.Protocol;
-using DataTransfer.Serial;
 
 namespace DataTransfer
 {

@@ -8,60 +8,6 @@ using System.Management;
 namespace DataTransfer
 {
     public enum em_DevType { USB, Com };
-    public class DeviceInfo
-    {
-        /// <summary>
-        /// 当前连接的串口号，如：com1
-        /// </summary>
-        public string PortName;
-        /// <summary>
-        /// 当前的设备信息
-        /// </summary>
-        public INSTRUMNET_INFO CurrentInfo;
-        /// <summary>
-        /// 温度的校正系数
-        /// </summary>
-        public INSTRUMENT_TEMPERATURECALIBRATION_INFO CurrentTempeCalibrationInfo;
-        /// <summary>
-        /// 仪表编号
-        /// </summary>
-        public string 仪表编号;
-        /// <summary>
-        /// 添加到系统中的USB设备的路径
-        /// </summary>
-        public string FullDevName;
-        /// <summary>
-        /// 是否已经连接到设备
-        /// </summary>
-        public bool isConnected;
-        /// <summary>
-        /// 是否已经同步了数据
-        /// </summary>
-        public bool isSynchroized;
-        /// <summary>
-        /// 是否开始了测试
-        /// </summary>
-        public bool isMeasurement = false;
-        /// <summary>
-        /// 设备类型
-        /// </summary>
-        public em_DevType devtype;
-        /// <summary>
-        /// Built for every PnP entity name found at load, in the disconnected and unsynchronised
-        /// state.
-        /// </summary>
-        public DeviceInfo(string path, em_DevType type)
-        {
-            FullDevName = path;
-            devtype = type;
-            // Takes the four characters from the first "COM" onward, so "USB Serial (COM3)" gives
-            // "COM3" while "COM12" is cut to "COM1". A name without "COM" makes IndexOf return -1
-            // and Substring throws.
-            PortName = FullDevName.Substring(FullDevName.IndexOf("COM"), 4);
-            isConnected = false;
-            isSynchroized = false;
-        }
-    }
     /// <summary>
     /// 主界面
     /// </summary>
@@ -536,7 +482,7 @@ namespace DataTransfer
             }
             myControl.uc_DevConnectInfo uc = new myControl.uc_DevConnectInfo(this, m_CurDevice);
             m_Uc = uc;
-            m_Uc.Location = new Point(194, 96);
+            m_Uc.Location = m_panelPt;
             p_Main.Controls.Add(m_Uc);
             p_Left.Visible = true;
         }

@@ -10,6 +10,8 @@ using DataTransfer.Protocol;
 
 namespace DataTransfer.myControl
 {
+    using ScaleInfo = DataClass.Model.ScaleInfo;
+
     public partial class uc_Measurement : UserControl
     {
         #region 构造函数

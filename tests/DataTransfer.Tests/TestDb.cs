@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DataTransferTests
+{
+    /// <summary>
+    /// Test plumbing: a fresh database for each test, and answers to the dialogs a job opens.
+    /// </summary>
+    static class TestDb
+    {
+        public static string Dir;
+
+        public static void Fresh()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "datatransfer-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            string here = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(here, "data.sql"), Path.Combine(Dir, "data.sql"));
+            Environment.SetEnvironmentVariable("DATATRANSFER_DB_DIR", Dir);
+            typeof(DataClass.sys_Parameter).GetField("m_bUseSheshidu", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.True(DataClass.DataConn.TestConnect());
+        }
+
+        /// <summary>
+        /// Runs a job and closes every modal dialog it opens with the given answer; gives the
+        /// texts those dialogs showed.
+        /// </summary>
+        public static List<string> Answer(DialogResult result, Action job)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(msg != null ? (string)msg.GetValue(f) : f.Text);
+                    f.DialogResult = result;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { job(); }
+            finally { timer.Dispose(); }
+            return texts;
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+        }
+
+        public static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+    }
+}
