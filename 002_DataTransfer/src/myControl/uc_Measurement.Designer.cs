@@ -50,6 +50,7 @@ namespace DataTransfer.myControl
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.bt_Viewdata = new myButton();
+            this.bt_SetParameter = new myButton();
             this.bt_Calibration = new myButton();
             this.bt_Measure = new myButton();
             this.bt_SaveData = new myButton();
@@ -272,6 +273,22 @@ namespace DataTransfer.myControl
             this.bt_Viewdata.UseVisualStyleBackColor = false;
             this.bt_Viewdata.Click += new System.EventHandler(this.bt_Viewdata_Click);
             // 
+            // bt_SetParameter
+            // 
+            this.bt_SetParameter.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(130)))), ((int)(((byte)(255)))));
+            this.bt_SetParameter.BorderCorner = 10;
+            this.bt_SetParameter.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.bt_SetParameter.Font = new System.Drawing.Font("微软雅黑", 12F);
+            this.bt_SetParameter.ForeColor = System.Drawing.Color.White;
+            this.bt_SetParameter.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.bt_SetParameter.Location = new System.Drawing.Point(486, 16);
+            this.bt_SetParameter.Name = "bt_SetParameter";
+            this.bt_SetParameter.Size = new System.Drawing.Size(150, 32);
+            this.bt_SetParameter.TabIndex = 22;
+            this.bt_SetParameter.Text = "Set Parameter";
+            this.bt_SetParameter.UseVisualStyleBackColor = false;
+            this.bt_SetParameter.Click += new System.EventHandler(this.bt_SetParameter_Click);
+            // 
             // bt_Calibration
             // 
             this.bt_Calibration.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(130)))), ((int)(((byte)(255)))));
@@ -331,6 +348,7 @@ namespace DataTransfer.myControl
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.bt_Viewdata);
+            this.Controls.Add(this.bt_SetParameter);
             this.Controls.Add(this.listView1);
             this.Controls.Add(this.bt_Calibration);
             this.Controls.Add(this.bt_Measure);
@@ -386,5 +404,6 @@ namespace DataTransfer.myControl
         private System.Windows.Forms.ColumnHeader columnHeader5;
         private System.Windows.Forms.ImageList imageList1;
         private myButton bt_Viewdata;
+        private myButton bt_SetParameter;
     }
 }
