@@ -41,21 +41,21 @@ namespace DataTransfer.myControl
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(437, 44);
+            this.label3.Location = new System.Drawing.Point(374, 44);
             this.label3.Name = "label3";
             this.label3.Text = "-";
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(520, 14);
+            this.label4.Location = new System.Drawing.Point(500, 14);
             this.label4.Name = "label4";
             this.label4.Text = "Time (yyyy-MM-dd HH:mm:ss)";
             // 
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(700, 44);
+            this.label5.Location = new System.Drawing.Point(684, 44);
             this.label5.Name = "label5";
             this.label5.Text = "-";
             // 
@@ -69,23 +69,23 @@ namespace DataTransfer.myControl
             // 
             this.tx_Temperature1.Location = new System.Drawing.Point(280, 40);
             this.tx_Temperature1.Name = "tx_Temperature1";
-            this.tx_Temperature1.Size = new System.Drawing.Size(150, 28);
+            this.tx_Temperature1.Size = new System.Drawing.Size(90, 28);
             // 
             // tx_Temperature2
             // 
-            this.tx_Temperature2.Location = new System.Drawing.Point(455, 40);
+            this.tx_Temperature2.Location = new System.Drawing.Point(390, 40);
             this.tx_Temperature2.Name = "tx_Temperature2";
-            this.tx_Temperature2.Size = new System.Drawing.Size(150, 28);
+            this.tx_Temperature2.Size = new System.Drawing.Size(90, 28);
             // 
             // tx_Time1
             // 
-            this.tx_Time1.Location = new System.Drawing.Point(520, 40);
+            this.tx_Time1.Location = new System.Drawing.Point(500, 40);
             this.tx_Time1.Name = "tx_Time1";
             this.tx_Time1.Size = new System.Drawing.Size(175, 28);
             // 
             // tx_Time2
             // 
-            this.tx_Time2.Location = new System.Drawing.Point(715, 40);
+            this.tx_Time2.Location = new System.Drawing.Point(700, 40);
             this.tx_Time2.Name = "tx_Time2";
             this.tx_Time2.Size = new System.Drawing.Size(175, 28);
             // 

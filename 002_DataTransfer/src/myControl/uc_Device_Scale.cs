@@ -68,6 +68,9 @@ namespace DataTransfer.myControl
         private void SaveScale(ScaleInfo si)
         {
             DataClass.Model.ScaleInfo model = si.toScaleInfoModel();
+            // Always a new library scale: a slot written from the library this session still
+            // carries that scale's ID, which may be gone since.
+            model.ID = 0;
             if (DataSave.UpdateScaleInfo(model))
                 LoadScales();
             else if (model.ID > 0)

@@ -154,6 +154,8 @@ namespace DataTransfer.myControl
             // together with it.
             frm = frm.Tag as Form;
             frm.Tag = false;
+            // Mono ends the overlay's modal loop only through its DialogResult.
+            frm.DialogResult = DialogResult.Cancel;
             frm.Close();
         }
         #endregion
