@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataTransfer;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +17,7 @@ namespace DataTransferTests
     static class TestDb
     {
         public static string Dir;
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
 
         public static void Fresh()
         {
@@ -52,6 +54,41 @@ namespace DataTransferTests
             return texts;
         }
 
+        /// <summary>
+        /// A stand-in started with python3 from stubs/, ended with the test.
+        /// </summary>
+        public static System.Diagnostics.Process Start(string script, string args)
+        {
+            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("python3", Path.Combine(Root, script) + " " + args);
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            System.Diagnostics.Process p = System.Diagnostics.Process.Start(psi);
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        /// <summary>
+        /// The main window as the program opens it.
+        /// </summary>
+        public static Formain ShowMain()
+        {
+            Formain frm = new Formain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        public static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
@@ -59,7 +96,14 @@ namespace DataTransferTests
 
         public static void Call(object o, string method, params object[] args)
         {
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            try
+            {
+                o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
     }
 }
