@@ -82,11 +82,13 @@ namespace DataTransfer.myControl
             }
             catch (Exception ex) { Console.WriteLine(ex.ToString()); }
 
-            if (!m_Device.isConnected || IsDisposed) return;
+            if (!m_Device.isConnected) return;
             m_Device.isSynchroized = ok;
             if (ok)
                 m_MainForm.SetDeviceId();
-            ShowInfo(ok ? "" : Lang.Resources.Err_GetDeviceData);
+            // The user may have left this view while the device was read.
+            if (!IsDisposed)
+                ShowInfo(ok ? "" : Lang.Resources.Err_GetDeviceData);
         }
     }
 }
