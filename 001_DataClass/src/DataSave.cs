@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
@@ -32,8 +33,8 @@ namespace DataClass
                 String strSql;
                 if (info.ID > 0)
                 {
-                    // Numbers are written with ToString in the current culture. A locale with a
-                    // comma decimal separator would break the SQL.
+                    // Only whole numbers here, which no decimal separator touches; the
+                    // ScaleUserData doubles below are written in the invariant culture.
                     strSql = "update ScaleInfo set IsSystem=" + info.IsSystem.ToString() + ",ScaleName='" + SqlText(info.ScaleName) + "',ScaleUnit='" + SqlText(info.ScaleUnit.ToString()) +
                                 "',ScalePoint=" + info.ScalePoint.ToString() + ",IsOver=" + info.IsOver.ToString() +
                                 ",RefractiveIndexL=" + info.RefractiveIndexL.ToString() + ",RefractiveIndexR=" + info.RefractiveIndexR.ToString() +
@@ -83,8 +84,8 @@ namespace DataClass
                     {
                         foreach (Model.ScaleUserData recivar in info.ScaleUserData)
                         {
-                            strSql = "insert into ScaleUserData (ScaleId,RefractiveIndex,Scale) values (" + info.ID.ToString() + "," + recivar.RefractiveIndex.ToString() + "," + recivar.Scale.ToString() + ")";
-                            DataConn.ExecuteSql(strSql,Conn);
+                            strSql = "insert into ScaleUserData (ScaleId,RefractiveIndex,Scale) values (" + info.ID.ToString() + "," + recivar.RefractiveIndex.ToString(CultureInfo.InvariantCulture) + "," + recivar.Scale.ToString(CultureInfo.InvariantCulture) + ")";
+                            result &= DataConn.ExecuteSql(strSql,Conn);
                         }
                     }
 
@@ -92,11 +93,11 @@ namespace DataClass
                     DataConn.ExecuteSql(strSql);
                     // RefractiveTable and the two temperature lists must not be null here, unlike
                     // ScaleUserData. A null list throws, and the catch below skips the remaining
-                    // tables.
+                    // tables and reports the save as failed, as does any failed child insert.
                     foreach (Model.RefractiveTable temp in info.RefractiveTable)
                     {
                         strSql = "insert into RefractiveTable (ScaleId,RefractiveIndex,Scale) values (" + info.ID.ToString() + "," + temp.RefractiveIndex.ToString() + "," + temp.Scale.ToString() + ")";
-                        DataConn.ExecuteSql(strSql,Conn);
+                        result &= DataConn.ExecuteSql(strSql,Conn);
                     }
 
                     strSql = "delete from ScaleTemperatureLookUpTable where ScaleId=" + info.ID;
@@ -104,7 +105,7 @@ namespace DataClass
                     foreach (Model.ScaleTemperatureLookUpTable temp in info.ScaleTemperatureLookUpTable)
                     {
                         strSql = "insert into ScaleTemperatureLookUpTable (ScaleId,TemperatureLookUp) values (" + info.ID.ToString() + "," + temp.TemperatureLookUp.ToString() + ")";
-                        DataConn.ExecuteSql(strSql,Conn);
+                        result &= DataConn.ExecuteSql(strSql,Conn);
                     }
 
                     strSql = "delete from ScaleTemperatureTable where ScaleId=" + info.ID;
@@ -112,13 +113,14 @@ namespace DataClass
                     foreach (Model.ScaleTemperatureTable temp in info.ScaleTemperatureTable)
                     {
                         strSql = "insert into ScaleTemperatureTable (ScaleId,Temperature) values (" + info.ID.ToString() + "," + temp.Temperature.ToString() + ")";
-                        DataConn.ExecuteSql(strSql,Conn);
+                        result &= DataConn.ExecuteSql(strSql,Conn);
                     }
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
+                result = false;
             }
             finally
             {
@@ -317,11 +319,11 @@ namespace DataClass
             try
             {
                 string strSql = "Insert Into DeviceData (DeviceID,RecordName,Temperature,RefractiveIndex,LogTime) values ('" 
-                    + SqlText(info.DeviceID) + "','" + SqlText(info.RecordName) + "'" + "," + info.Temperature.ToString() + "," + info.RefractiveIndex.ToString() +  ",'" + SqlText(info.LogTime) + "')";
+                    + SqlText(info.DeviceID) + "','" + SqlText(info.RecordName) + "'" + "," + info.Temperature.ToString(CultureInfo.InvariantCulture) + "," + info.RefractiveIndex.ToString(CultureInfo.InvariantCulture) +  ",'" + SqlText(info.LogTime) + "')";
                 if (info.ID > 0)
                 {
-                    strSql = "update DeviceData set DeviceID='"+SqlText(info.DeviceID) +"',RecordName='"+SqlText(info.RecordName) +"',Temperature=" + info.Temperature.ToString() +
-                         ",RefractiveIndex=" + info.RefractiveIndex.ToString()+ ",LogTime='" + SqlText(info.LogTime) + "' Where Id=" + info.ID.ToString();
+                    strSql = "update DeviceData set DeviceID='"+SqlText(info.DeviceID) +"',RecordName='"+SqlText(info.RecordName) +"',Temperature=" + info.Temperature.ToString(CultureInfo.InvariantCulture) +
+                         ",RefractiveIndex=" + info.RefractiveIndex.ToString(CultureInfo.InvariantCulture)+ ",LogTime='" + SqlText(info.LogTime) + "' Where Id=" + info.ID.ToString();
                 }
                 return DataConn.ExecuteSql(strSql);
             }
@@ -356,7 +358,7 @@ namespace DataClass
             List<Model.DeviceData> retList = new List<Model.DeviceData>();
             try
             {
-                string strSql = "select * from DeviceData where Temperature>=" + Temperature1.ToString() + " and Temperature<=" + Temperature2.ToString();
+                string strSql = "select * from DeviceData where Temperature>=" + Temperature1.ToString(CultureInfo.InvariantCulture) + " and Temperature<=" + Temperature2.ToString(CultureInfo.InvariantCulture);
                 if (!string.IsNullOrEmpty(Rname))
                 {
                     strSql += " and RecordName like '%" + SqlText(Rname) + "%'";

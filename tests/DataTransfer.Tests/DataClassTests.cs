@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DataClass;
 using DataClass.Model;
@@ -6,11 +8,20 @@ using Xunit;
 
 namespace DataTransferTests
 {
-    public class DataClassTests
+    public class DataClassTests : IDisposable
     {
+        private readonly CultureInfo m_Culture = CultureInfo.CurrentCulture;
+
         public DataClassTests()
         {
+            // A locale with a comma decimal separator, so fractional values must still save.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             TestDb.Fresh();
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = m_Culture;
         }
 
         private static ScaleInfo Scale(string name, short isSystem)
@@ -69,6 +80,12 @@ namespace DataTransferTests
             Assert.Equal("O'Brien", DataSave.GetScaleInfo(1).Single().ScaleName);
             Assert.True(DataSave.DeleteScaleInfo(user.ID));
             Assert.Equal("Sugar", DataSave.GetScaleInfo(-1).Single().ScaleName);
+
+            // A scale whose temperature table is missing, as in JSON without that member, is not
+            // reported as saved.
+            ScaleInfo partial = Scale("Partial", 0);
+            partial.ScaleTemperatureTable = null;
+            Assert.False(DataSave.UpdateScaleInfo(partial));
         }
 
         [Fact]
@@ -98,7 +115,7 @@ namespace DataTransferTests
             Assert.Equal(1.3456, all[1].RefractiveIndex);
             Assert.Equal("Juice", DataSave.GetDeviceData("uic", -100, 1000, "", "").Single().RecordName);
             Assert.Equal("O'Brien", DataSave.GetDeviceData("Bri", -100, 1000, "", "").Single().RecordName);
-            Assert.Equal("Juice", DataSave.GetDeviceData("", 20, 25, "", "").Single().RecordName);
+            Assert.Equal("Juice", DataSave.GetDeviceData("", 20.5, 25, "", "").Single().RecordName);
             Assert.Equal("O'Brien", DataSave.GetDeviceData("", -100, 1000, "2026-01-15 00:00:00", "2026-03-01 00:00:00").Single().RecordName);
 
             DeviceData juice = all[1];
