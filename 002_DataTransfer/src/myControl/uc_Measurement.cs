@@ -132,6 +132,7 @@ namespace DataTransfer.myControl
             frm.Tag = true;
             frm.Shown += new EventHandler(frm_Shown);
             frm.ShowDialog(this.m_MainForm);
+            frm.Dispose();
         }
 
 
@@ -145,6 +146,7 @@ namespace DataTransfer.myControl
             frmSave.Tag = sender;
             frmSave.FormClosed += new FormClosedEventHandler(frm_FormClosed);
             frmSave.ShowDialog(m_MainForm);
+            frmSave.Dispose();
         }
 
         private void frm_FormClosed(object sender, FormClosedEventArgs e)
@@ -187,7 +189,7 @@ namespace DataTransfer.myControl
                     SetDeviceInfo(m_MainForm.m_CurDevice.mi);
                 }
             }
-            catch (Exception ex) { Console.WriteLine(ex.ToString()); }
+            catch (Exception ex) { Console.WriteLine(ex.ToString()); MessageBox.Show(Lang.Resources.Err_GetDeviceData); }
         }
         private delegate void d_SetDeviceInfo(MesureInfo mi);
         private void SetDeviceInfo(MesureInfo mi)
@@ -317,9 +319,9 @@ namespace DataTransfer.myControl
                             long x2 = (long)Math.Round(si.RefractiveIndexL + (positionT2 * 1d * (si.RefractiveIndexR - si.RefractiveIndexL)) / 63);
                             long x3 = (long)Math.Round(si.RefractiveIndexL + (positionT3* 1d * (si.RefractiveIndexR - si.RefractiveIndexL)) / 63);
 
-                            long y1 = si.RefractiveTable[positionT1].Scale;
-                            long y2 = si.RefractiveTable[positionT2].Scale;
-                            long y3 = si.RefractiveTable[positionT3].Scale;
+                            double y1 = si.RefractiveTable[positionT1].Scale;
+                            double y2 = si.RefractiveTable[positionT2].Scale;
+                            double y3 = si.RefractiveTable[positionT3].Scale;
                             // This is a three-point Lagrange interpolation through (x1,y1),
                             // (x2,y2) and (x3,y3); it returns y2 exactly when x equals x2.
                             double y = (x - x2) * (x - x3) * y1 / ((x1 - x2) * (x1 - x3)) + (x - x1) * (x - x3) * y2 / ((x2 - x1) * (x2 - x3)) + (x - x1) * (x - x2) * y3 / ((x3 - x1) * (x3 - x2));
@@ -489,7 +491,7 @@ namespace DataTransfer.myControl
                         MessageBox.Show(Lang.Resources.Err_Calibration + sRetVal);
                 }
             }
-            catch (Exception ex) { Console.WriteLine(ex.ToString()); }
+            catch (Exception ex) { Console.WriteLine(ex.ToString()); MessageBox.Show(Lang.Resources.Err_GetDeviceData); }
         }
         #endregion
 
