@@ -18,6 +18,9 @@ namespace DataTransfer
 
         private byte[] m_SerialPortBuf = new byte[SERIALPORT_BUF_SIZE];
         private int m_SerialPortBufIndex = 0;
+        // Guards m_SerialPortBuf and m_SerialPortBufIndex between the reader thread and
+        // SendData/GetData.
+        private object m_SerialPortBufLock = new object();
         private uint m_LastGetSerialPortData = 0;
 
         /// <summary>
@@ -540,21 +543,24 @@ namespace DataTransfer
                 {
                     if (serialPort1.BytesToRead > 0)
                     {
-                        // Appends at the current index and reads at most the free space left in
-                        // the 102400-byte buffer. When the buffer is full the count is zero and
-                        // the index stays where it is.
-                        int readlen = serialPort1.Read(m_SerialPortBuf, m_SerialPortBufIndex, m_SerialPortBuf.Length - m_SerialPortBufIndex);
-                        if (m_SerialPortBufIndex == 0 && readlen > 0)
+                        lock (m_SerialPortBufLock)
                         {
-                            Console.WriteLine("开始读取数据，读取了：" + readlen.ToString());
-                        }
-                        if (readlen > 0)
-                        {
-                            m_SerialPortBufIndex += readlen;
-                            // Time of the latest byte; SendData and GetData measure their 100 ms
-                            // quiet gaps from it. GetTickCount differences are unsigned, so the
-                            // subtraction stays correct across wrap-around.
-                            m_LastGetSerialPortData = WinApi.GetTickCount();
+                            // Appends at the current index and reads at most the free space left in
+                            // the 102400-byte buffer. When the buffer is full the count is zero and
+                            // the index stays where it is.
+                            int readlen = serialPort1.Read(m_SerialPortBuf, m_SerialPortBufIndex, m_SerialPortBuf.Length - m_SerialPortBufIndex);
+                            if (m_SerialPortBufIndex == 0 && readlen > 0)
+                            {
+                                Console.WriteLine("开始读取数据，读取了：" + readlen.ToString());
+                            }
+                            if (readlen > 0)
+                            {
+                                m_SerialPortBufIndex += readlen;
+                                // Time of the latest byte; SendData and GetData measure their 100 ms
+                                // quiet gaps from it. GetTickCount differences are unsigned, so the
+                                // subtraction stays correct across wrap-around.
+                                m_LastGetSerialPortData = WinApi.GetTickCount();
+                            }
                         }
                     }
                     // Polls every 10 ms instead of using the DataReceived event.
@@ -594,7 +600,8 @@ namespace DataTransfer
                             System.Threading.Thread.Sleep(10);
                         // Resetting the index discards whatever the reader thread stored so far;
                         // the next reply is written from the start of the buffer.
-                        m_SerialPortBufIndex = 0;
+                        lock (m_SerialPortBufLock)
+                            m_SerialPortBufIndex = 0;
 
                         // 等待发送完成
                         uint tspwbyte;
@@ -661,12 +668,15 @@ namespace DataTransfer
                             break;
                         System.Threading.Thread.Sleep(10);
                     }
-                    buf = new byte[m_SerialPortBufIndex];
-                    if (m_SerialPortBufIndex > 0)
-                        Array.Copy(m_SerialPortBuf, buf, m_SerialPortBufIndex);
-                    // Clearing the index hands the buffer back to the reader thread for the next
-                    // reply.
-                    m_SerialPortBufIndex = 0;
+                    lock (m_SerialPortBufLock)
+                    {
+                        buf = new byte[m_SerialPortBufIndex];
+                        if (m_SerialPortBufIndex > 0)
+                            Array.Copy(m_SerialPortBuf, buf, m_SerialPortBufIndex);
+                        // Clearing the index hands the buffer back to the reader thread for the
+                        // next reply.
+                        m_SerialPortBufIndex = 0;
+                    }
                 }
                 catch (Exception e)
                 {
