@@ -14,4 +14,4 @@ server=$!
 trap 'kill $device $server 2>/dev/null' EXIT
 sleep 1
 cd run
-LD_PRELOAD="$PWD/../stubs/serial/libptyioctl.so" mono ../002_DataTransfer/bin/Debug/net48/DataTransfer.exe
+LD_PRELOAD="$PWD/../stubs/serial/libptyioctl.so" mono ../DataTransfer/bin/Debug/net48/DataTransfer.exe
