@@ -551,7 +551,7 @@ namespace DataTransfer
             this.Name = "Formain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "数据采集程序";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Formain_Load);
             this.p_Main.ResumeLayout(false);
             this.p_Left.ResumeLayout(false);
             this.p_DevInfo1.ResumeLayout(false);

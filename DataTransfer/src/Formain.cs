@@ -60,7 +60,7 @@ namespace DataTransfer
         /// <summary>
         /// 窗口加载事件，一些初始化
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void Formain_Load(object sender, EventArgs e)
         {
             m_CurDevice = null;
             // The right-hand views are placed below the title bar and to the right of the device

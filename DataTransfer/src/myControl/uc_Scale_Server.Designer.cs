@@ -236,7 +236,7 @@ namespace DataTransfer.myControl
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "uc_Scale_Server";
             this.Size = new System.Drawing.Size(980, 510);
-            this.Load += new System.EventHandler(this.uc_Scale_Library_Load);
+            this.Load += new System.EventHandler(this.uc_Scale_Server_Load);
             this.g_login.ResumeLayout(false);
             this.g_login.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_userLogin)).EndInit();

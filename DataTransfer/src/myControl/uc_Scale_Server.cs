@@ -34,7 +34,7 @@ namespace DataTransfer.myControl
 
         static  List<DataClass.Model.ScaleInfo>  list_server = null;
  
-        private void uc_Scale_Library_Load(object sender, EventArgs e)
+        private void uc_Scale_Server_Load(object sender, EventArgs e)
         {
             ToolTip toolTip1 = new ToolTip();
             toolTip1.ShowAlways = true;
