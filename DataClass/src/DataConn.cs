@@ -91,7 +91,6 @@ namespace DataClass
             if (Conn == null) return new DataTable();
             try
             {
-                ad = null;
                 // The cast requires an OLE DB connection; any other IDbConnection throws here and
                 // ends up as an empty table.
                 ad = new OleDbDataAdapter(sql, (OleDbConnection)Conn);
@@ -141,8 +140,6 @@ namespace DataClass
 
                     foreach (PropertyInfo hPropertyInfo in hPropertyInfos)
                     {
-                        Type hTypeTemp = hPropertyInfo.GetType();
-
                         try
                         {
                             // GetOrdinal throws for a property with no matching column. The empty
@@ -259,9 +256,8 @@ namespace DataClass
                 obj = hCmd.ExecuteScalar();
                 hCmd.Dispose();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string log = ex.ToString();
                 obj = null;
             }
             finally

@@ -82,9 +82,9 @@ namespace DataClass
                     DataConn.ExecuteSql(strSql);
                     if (info.ScaleUserData != null)
                     {
-                        foreach (Model.ScaleUserData recivar in info.ScaleUserData)
+                        foreach (Model.ScaleUserData userData in info.ScaleUserData)
                         {
-                            strSql = "insert into ScaleUserData (ScaleId,RefractiveIndex,Scale) values (" + info.ID.ToString() + "," + recivar.RefractiveIndex.ToString(CultureInfo.InvariantCulture) + "," + recivar.Scale.ToString(CultureInfo.InvariantCulture) + ")";
+                            strSql = "insert into ScaleUserData (ScaleId,RefractiveIndex,Scale) values (" + info.ID.ToString() + "," + userData.RefractiveIndex.ToString(CultureInfo.InvariantCulture) + "," + userData.Scale.ToString(CultureInfo.InvariantCulture) + ")";
                             result &= DataConn.ExecuteSql(strSql,Conn);
                         }
                     }
@@ -287,7 +287,6 @@ namespace DataClass
             if (Conn == null) return retList;
             try
             {
-                int tick = Environment.TickCount;
                 string strSql = "select * from ScaleCategory Order by Id";
 
                DataTable dt = DataConn.GetInfo(strSql, Conn);

@@ -29,14 +29,14 @@ namespace DataClass
                 return m_bUseSheshidu.Equals("1");
             }
             set { 
-                string cal = value ? "1" : "0";
+                string dataValue = value ? "1" : "0";
                 // Skips the database write when the value has not changed; the cache is updated
                 // either way.
-                if (!cal.Equals(m_bUseSheshidu))
+                if (!dataValue.Equals(m_bUseSheshidu))
                 {
-                    SetDataValue("bUseSheshidu", cal );
+                    SetDataValue("bUseSheshidu", dataValue );
                 }
-                m_bUseSheshidu = cal;
+                m_bUseSheshidu = dataValue;
             }
         }
 
