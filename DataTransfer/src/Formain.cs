@@ -113,8 +113,7 @@ namespace DataTransfer
             string[] PortNameTxts = ListCom.MulGetHardwareInfo(ListCom.HardwareEnum.Win32_PnPEntity, "Name");
             for (int i = 0; i < PortNameTxts.Length; i++)
             {
-                em_DevType type = em_DevType.Com;
-                DeviceInfo devInfo = new DeviceInfo(PortNameTxts[i], type);
+                DeviceInfo devInfo = new DeviceInfo(PortNameTxts[i], em_DevType.Com);
                 ListViewItem lv = lt_Devicelist.Items.Add(PortNameTxts[i]);
                 lv.Tag = devInfo;
             }
@@ -424,8 +423,7 @@ namespace DataTransfer
                 m_CurDevice.isMeasurement = false;
             }
             initButton();
-            myControl.uc_DevConnectInfo uc = new myControl.uc_DevConnectInfo(this, m_CurDevice);
-            m_Uc = uc;
+            m_Uc = new myControl.uc_DevConnectInfo(this, m_CurDevice);
             m_Uc.Location = m_panelPt;
             p_Main.Controls.Add(m_Uc);
         }
@@ -483,8 +481,7 @@ namespace DataTransfer
                 pic_Devconnect.Image = DataTransfer.Lang.Resources.ico_连接失败;
                 lb_DevType.Text = DataTransfer.Lang.Resources.DisConnectedTxt;
             }
-            myControl.uc_DevConnectInfo uc = new myControl.uc_DevConnectInfo(this, m_CurDevice);
-            m_Uc = uc;
+            m_Uc = new myControl.uc_DevConnectInfo(this, m_CurDevice);
             m_Uc.Location = m_panelPt;
             p_Main.Controls.Add(m_Uc);
             p_Left.Visible = true;

@@ -170,7 +170,7 @@ namespace DataTransfer.myControl
                 byte[] commandBt = Protocol.Protocol.GetSendCommand(Protocol.Protocol.ProtocolType.测量, null);
                 m_MainForm.SendData(commandBt, commandBt.Length);
                 commandBt = m_MainForm.GetData();
-                object o = new object();
+                object o = null;
                 // CheckCommand fills o with the parsed reply; only a measurement reply with a
                 // payload is accepted.
                 Protocol.Protocol.ProtocolType ret = Protocol.Protocol.CheckCommand(commandBt, ref o);
@@ -231,25 +231,22 @@ namespace DataTransfer.myControl
                 // 0 or another code leads to the conversion.
                 if (mi.光路测量报警状态 == 1)
                 {
-                    foreach (object o in listView1.Items)
+                    foreach (ListViewItem lvi in listView1.Items)
                     {
-                        ListViewItem lvi = (ListViewItem)o;
                         lvi.SubItems[3].Text = "HHH";
                     }
                 }
                 else if (mi.光路测量报警状态 == 2)
                 {
-                    foreach (object o in listView1.Items)
+                    foreach (ListViewItem lvi in listView1.Items)
                     {
-                        ListViewItem lvi = (ListViewItem)o;
                         lvi.SubItems[3].Text = "LLL";
                     }
                 }
                 else if (mi.光路测量报警状态 == 3)
                 {
-                    foreach (object o in listView1.Items)
+                    foreach (ListViewItem lvi in listView1.Items)
                     {
-                        ListViewItem lvi = (ListViewItem)o;
                         lvi.SubItems[3].Text = "---";
                     }
                 }
@@ -260,9 +257,8 @@ namespace DataTransfer.myControl
                     // form.
                     long Ri = (long)Math.Round(m_RefractiveIndex * 100000 - 133000);
                     long RiRaw = Ri;
-                    foreach (object o in listView1.Items)
+                    foreach (ListViewItem lvi in listView1.Items)
                     {
-                        ListViewItem lvi = (ListViewItem)o;
                         ScaleInfo si = (ScaleInfo)lvi.Tag;
 
                         // Ri is reset for each row so that compensation applied to one scale never
@@ -474,7 +470,7 @@ namespace DataTransfer.myControl
                 byte[] commandBt = Protocol.Protocol.GetSendCommand(Protocol.Protocol.ProtocolType.校准, null);
                 m_MainForm.SendData(commandBt, commandBt.Length);
                 commandBt = m_MainForm.GetData();
-                object o = new object();
+                object o = null;
                 Protocol.Protocol.ProtocolType ret = Protocol.Protocol.CheckCommand(commandBt, ref o);
 
                 if (ret != Protocol.Protocol.ProtocolType.校准 || o == null)

@@ -36,9 +36,6 @@ namespace DataTransfer.myControl
  
         private void uc_Scale_Server_Load(object sender, EventArgs e)
         {
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.ShowAlways = true;
-
             listView1.Items.Clear(); 
             
             // When already signed in, the saved credentials are shown and the login controls stay
@@ -73,11 +70,9 @@ namespace DataTransfer.myControl
                 list_server = DataTransfer.myClass.WebClass.getScaleList();
             } 
 
-            List<DataClass.Model.ScaleInfo> list = list_server;
-          
             listView1.Items.Clear();
             
-            foreach (var item in list)
+            foreach (var item in list_server)
             {
                 ListViewItem lvi;
                 if (item.IsSystem == 1)
@@ -88,20 +83,19 @@ namespace DataTransfer.myControl
                 lvi.SubItems.Add(item.ScaleName);
                
                 // With no decimals the raw integer ends are shown, e.g. 0 and 90 give "0-90".
-                string scaleR = item.ScaleL.ToString("f0") + "-" + item.ScaleR.ToString("f0");
+                string range = item.ScaleL.ToString("f0") + "-" + item.ScaleR.ToString("f0");
                 if (item.ScalePoint > 0)
                 {
                     // Stored ends are integers scaled by 10^ScalePoint, e.g. ScaleR 900 with
                     // ScalePoint 1 gives 90.0, so the range reads "0.0-90.0".
-                    double dv = (double)item.ScaleL / Math.Pow(10, item.ScalePoint);
+                    double dv = item.ScaleL / Math.Pow(10, item.ScalePoint);
                     string scaleL = dv.ToString("f" + item.ScalePoint);
-                    string scaleZ = "-";
-                    dv = (double)item.ScaleR / Math.Pow(10, item.ScalePoint);
-                    string scaleR_ = dv.ToString("f" + item.ScalePoint);
+                    dv = item.ScaleR / Math.Pow(10, item.ScalePoint);
+                    string scaleR = dv.ToString("f" + item.ScalePoint);
 
-                    scaleR = scaleL + scaleZ + scaleR_;
+                    range = scaleL + "-" + scaleR;
                 }
-                lvi.SubItems.Add(scaleR);
+                lvi.SubItems.Add(range);
                 lvi.SubItems.Add(item.ScaleUnitName);
                 lvi.SubItems.Add(item.ScalePoint.ToString());
                 // The ID is reset to 0 before matching, so an item with no local match keeps 0 and
